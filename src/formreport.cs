@@ -114,233 +114,240 @@ namespace LN_Reporting_Tool
             OleDbConnection excelConnection = new OleDbConnection(excelConnectionString);
             excelConnection.Open();
 
-            DataTable excelSheets = new DataTable();
-            excelSheets = excelConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-
-            // Only the first table the provider reports is queried. A workbook with no sheets
-            // makes Rows[0] throw.
-            string getExcelSheetName = excelSheets.Rows[0]["Table_Name"].ToString();
-
-            StringBuilder queqry = new StringBuilder();
-            // The select list is built as "<fixed columns>, <stage columns>, [CPO Name]". Every
-            // part before CPO Name must end with a comma, so the fixed header and each appended
-            // stage column keep their trailing comma.
-            queqry.Append("SELECT " + disHeadr.ToString() + " ");
-            int j = 0, k;    
-            int chekitAll = checkedListBox1.Items.Count - 1;
-            int chekit = checkedListBox1.CheckedItems.Count;
-            j = chekitAll;
-            k = chekit;
-            foreach (Object itemChecked in checkedListBox1.Items)
+            try
             {
-                // Only the "Checked" state counts. Indeterminate items are left out just like
-                // unchecked ones.
-                if (checkedListBox1.GetItemCheckState(checkedListBox1.Items.IndexOf(itemChecked)).ToString() == "Checked")
+                DataTable excelSheets = new DataTable();
+                excelSheets = excelConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+
+                // Only the first table the provider reports is queried. A workbook with no sheets
+                // makes Rows[0] throw.
+                string getExcelSheetName = excelSheets.Rows[0]["Table_Name"].ToString();
+
+                StringBuilder queqry = new StringBuilder();
+                // The select list is built as "<fixed columns>, <stage columns>, [CPO Name]". Every
+                // part before CPO Name must end with a comma, so the fixed header and each appended
+                // stage column keep their trailing comma.
+                queqry.Append("SELECT " + disHeadr.ToString() + " ");
+                int j = 0, k;    
+                int chekitAll = checkedListBox1.Items.Count - 1;
+                int chekit = checkedListBox1.CheckedItems.Count;
+                j = chekitAll;
+                k = chekit;
+                foreach (Object itemChecked in checkedListBox1.Items)
                 {
-
-                    // Each checked stage adds a group of five columns: Org, Rev, P, Act and Comm
-                    // followed by the stage name. Some list items stand for several sheet groups.
-                    // For example, "eBook" adds 4 groups, which is 20 columns. Any stage's columns
-                    // missing from the sheet make Fill fail.
-                    if (itemChecked.ToString() == "Data to Outsourcer")
+                    // Only the "Checked" state counts. Indeterminate items are left out just like
+                    // unchecked ones.
+                    if (checkedListBox1.GetItemCheckState(checkedListBox1.Items.IndexOf(itemChecked)).ToString() == "Checked")
                     {
-                        queqry.Append(" [Org " + (itemChecked.ToString()) + "],");
-                        queqry.Append(" [Rev " + (itemChecked.ToString()) + "],");
-                        // This column name carries a "2" suffix, so it differs from the usual
-                        // pattern.
-                        queqry.Append(" [P " + (itemChecked.ToString()) + "2],");
-                        queqry.Append(" [Act " + (itemChecked.ToString()) + "],");
-                        queqry.Append(" [Comm " + (itemChecked.ToString()) + "],");
-                    }
-                    else if (itemChecked.ToString() == "Lexis.com")
-                    {
-                        string lexisdcom = "Lexis#Com Live";
-                        queqry.Append(" [Org " + (lexisdcom.ToString()) + "],");
-                        queqry.Append(" [Rev " + (lexisdcom.ToString()) + "],");
-                        queqry.Append(" [P " + (lexisdcom.ToString()) + "],");
-                        queqry.Append(" [Act " + (lexisdcom.ToString()) + "],");
-                        queqry.Append(" [Comm " + (lexisdcom.ToString()) + "],");
+
+                        // Each checked stage adds a group of five columns: Org, Rev, P, Act and Comm
+                        // followed by the stage name. Some list items stand for several sheet groups.
+                        // For example, "eBook" adds 4 groups, which is 20 columns. Any stage's columns
+                        // missing from the sheet make Fill fail.
+                        if (itemChecked.ToString() == "Data to Outsourcer")
+                        {
+                            queqry.Append(" [Org " + (itemChecked.ToString()) + "],");
+                            queqry.Append(" [Rev " + (itemChecked.ToString()) + "],");
+                            // This column name carries a "2" suffix, so it differs from the usual
+                            // pattern.
+                            queqry.Append(" [P " + (itemChecked.ToString()) + "2],");
+                            queqry.Append(" [Act " + (itemChecked.ToString()) + "],");
+                            queqry.Append(" [Comm " + (itemChecked.ToString()) + "],");
+                        }
+                        else if (itemChecked.ToString() == "Lexis.com")
+                        {
+                            string lexisdcom = "Lexis#Com Live";
+                            queqry.Append(" [Org " + (lexisdcom.ToString()) + "],");
+                            queqry.Append(" [Rev " + (lexisdcom.ToString()) + "],");
+                            queqry.Append(" [P " + (lexisdcom.ToString()) + "],");
+                            queqry.Append(" [Act " + (lexisdcom.ToString()) + "],");
+                            queqry.Append(" [Comm " + (lexisdcom.ToString()) + "],");
 
 
-                        string lexisdcomchklst = "Lexis Qc Checklist";
-                        queqry.Append(" [Org " + (lexisdcomchklst.ToString()) + "],");
-                        queqry.Append(" [Rev " + (lexisdcomchklst.ToString()) + "],");
-                        queqry.Append(" [P " + (lexisdcomchklst.ToString()) + "],");
-                        queqry.Append(" [Act " + (lexisdcomchklst.ToString()) + "],");
-                        queqry.Append(" [Comm " + (lexisdcomchklst.ToString()) + "],");
-                    }
+                            string lexisdcomchklst = "Lexis Qc Checklist";
+                            queqry.Append(" [Org " + (lexisdcomchklst.ToString()) + "],");
+                            queqry.Append(" [Rev " + (lexisdcomchklst.ToString()) + "],");
+                            queqry.Append(" [P " + (lexisdcomchklst.ToString()) + "],");
+                            queqry.Append(" [Act " + (lexisdcomchklst.ToString()) + "],");
+                            queqry.Append(" [Comm " + (lexisdcomchklst.ToString()) + "],");
+                        }
 
-                    else if (itemChecked.ToString() == "Lexis Advance")
-                    {
-                        string ladv = "Lexis Advance Live";
-                        queqry.Append(" [Org " + (ladv.ToString()) + "],");
-                        queqry.Append(" [Rev " + (ladv.ToString()) + "],");
-                        queqry.Append(" [P " + (ladv.ToString()) + "],");
-                        queqry.Append(" [Act " + (ladv.ToString()) + "],");
-                        queqry.Append(" [Comm " + (ladv.ToString()) + "],");
-
-
-                        string ladvchklst = "Lexis Adv Qc Checklist";
-                        queqry.Append(" [Org " + (ladvchklst.ToString()) + "],");
-                        queqry.Append(" [Rev " + (ladvchklst.ToString()) + "],");
-                        queqry.Append(" [P " + (ladvchklst.ToString()) + "],");
-                        queqry.Append(" [Act " + (ladvchklst.ToString()) + "],");
-                        queqry.Append(" [Comm " + (ladvchklst.ToString()) + "],");
-                    }
-
-                    else if (itemChecked.ToString() == "Infobase QC")
-                    {
-                        string ainfobaseqcheck = "Infobase Qc";
-                        queqry.Append(" [Org " + (ainfobaseqcheck.ToString()) + "],");
-                        queqry.Append(" [Rev " + (ainfobaseqcheck.ToString()) + "],");
-                        queqry.Append(" [P " + (ainfobaseqcheck.ToString()) + "],");
-                        queqry.Append(" [Act " + (ainfobaseqcheck.ToString()) + "],");
-                        queqry.Append(" [Comm " + (ainfobaseqcheck.ToString()) + "],");
-
-                        string ainfobaseqcheckchklist = "Infobase Qc Checklist";
-                        queqry.Append(" [Org " + (ainfobaseqcheckchklist.ToString()) + "],");
-                        queqry.Append(" [Rev " + (ainfobaseqcheckchklist.ToString()) + "],");
-                        queqry.Append(" [P " + (ainfobaseqcheckchklist.ToString()) + "],");
-                        // Only the Act column of this group carries the "2" suffix.
-                        queqry.Append(" [Act " + (ainfobaseqcheckchklist.ToString()) + "2],");
-                        queqry.Append(" [Comm " + (ainfobaseqcheckchklist.ToString()) + "],");
-
-                        string ainfobase4xgold = "Infobase 4xgold";
-                        queqry.Append(" [Org " + (ainfobase4xgold.ToString()) + "],");
-                        queqry.Append(" [Rev " + (ainfobase4xgold.ToString()) + "],");
-                        queqry.Append(" [P " + (ainfobase4xgold.ToString()) + "],");
-                        queqry.Append(" [Act " + (ainfobase4xgold.ToString()) + "],");
-                        queqry.Append(" [Comm " + (ainfobase4xgold.ToString()) + "],");
-                    }
-
-                    else if (itemChecked.ToString() == "eBook")
-                    {
-                        string eecon = "E Book Conversion";
-                        queqry.Append(" [Org " + (eecon.ToString()) + "],");
-                        queqry.Append(" [Rev " + (eecon.ToString()) + "],");
-                        queqry.Append(" [P " + (eecon.ToString()) + "],");
-                        queqry.Append(" [Act " + (eecon.ToString()) + "],");
-                        queqry.Append(" [Comm " + (eecon.ToString()) + "],");
+                        else if (itemChecked.ToString() == "Lexis Advance")
+                        {
+                            string ladv = "Lexis Advance Live";
+                            queqry.Append(" [Org " + (ladv.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ladv.ToString()) + "],");
+                            queqry.Append(" [P " + (ladv.ToString()) + "],");
+                            queqry.Append(" [Act " + (ladv.ToString()) + "],");
+                            queqry.Append(" [Comm " + (ladv.ToString()) + "],");
 
 
-                        string ebooklive = "E Book Live";
-                        queqry.Append(" [Org " + (ebooklive.ToString()) + "],");
-                        queqry.Append(" [Rev " + (ebooklive.ToString()) + "],");
-                        queqry.Append(" [P " + (ebooklive.ToString()) + "],");
-                        queqry.Append(" [Act " + (ebooklive.ToString()) + "],");
-                        queqry.Append(" [Comm " + (ebooklive.ToString()) + "],");
+                            string ladvchklst = "Lexis Adv Qc Checklist";
+                            queqry.Append(" [Org " + (ladvchklst.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ladvchklst.ToString()) + "],");
+                            queqry.Append(" [P " + (ladvchklst.ToString()) + "],");
+                            queqry.Append(" [Act " + (ladvchklst.ToString()) + "],");
+                            queqry.Append(" [Comm " + (ladvchklst.ToString()) + "],");
+                        }
+
+                        else if (itemChecked.ToString() == "Infobase QC")
+                        {
+                            string ainfobaseqcheck = "Infobase Qc";
+                            queqry.Append(" [Org " + (ainfobaseqcheck.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ainfobaseqcheck.ToString()) + "],");
+                            queqry.Append(" [P " + (ainfobaseqcheck.ToString()) + "],");
+                            queqry.Append(" [Act " + (ainfobaseqcheck.ToString()) + "],");
+                            queqry.Append(" [Comm " + (ainfobaseqcheck.ToString()) + "],");
+
+                            string ainfobaseqcheckchklist = "Infobase Qc Checklist";
+                            queqry.Append(" [Org " + (ainfobaseqcheckchklist.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ainfobaseqcheckchklist.ToString()) + "],");
+                            queqry.Append(" [P " + (ainfobaseqcheckchklist.ToString()) + "],");
+                            // Only the Act column of this group carries the "2" suffix.
+                            queqry.Append(" [Act " + (ainfobaseqcheckchklist.ToString()) + "2],");
+                            queqry.Append(" [Comm " + (ainfobaseqcheckchklist.ToString()) + "],");
+
+                            string ainfobase4xgold = "Infobase 4xgold";
+                            queqry.Append(" [Org " + (ainfobase4xgold.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ainfobase4xgold.ToString()) + "],");
+                            queqry.Append(" [P " + (ainfobase4xgold.ToString()) + "],");
+                            queqry.Append(" [Act " + (ainfobase4xgold.ToString()) + "],");
+                            queqry.Append(" [Comm " + (ainfobase4xgold.ToString()) + "],");
+                        }
+
+                        else if (itemChecked.ToString() == "eBook")
+                        {
+                            string eecon = "E Book Conversion";
+                            queqry.Append(" [Org " + (eecon.ToString()) + "],");
+                            queqry.Append(" [Rev " + (eecon.ToString()) + "],");
+                            queqry.Append(" [P " + (eecon.ToString()) + "],");
+                            queqry.Append(" [Act " + (eecon.ToString()) + "],");
+                            queqry.Append(" [Comm " + (eecon.ToString()) + "],");
 
 
-                        string ebookqc = "E Book Qc";
-                        queqry.Append(" [Org " + (ebookqc.ToString()) + "],");
-                        queqry.Append(" [Rev " + (ebookqc.ToString()) + "],");
-                        queqry.Append(" [P " + (ebookqc.ToString()) + "],");
-                        queqry.Append(" [Act " + (ebookqc.ToString()) + "],");
-                        queqry.Append(" [Comm " + (ebookqc.ToString()) + "],");
+                            string ebooklive = "E Book Live";
+                            queqry.Append(" [Org " + (ebooklive.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ebooklive.ToString()) + "],");
+                            queqry.Append(" [P " + (ebooklive.ToString()) + "],");
+                            queqry.Append(" [Act " + (ebooklive.ToString()) + "],");
+                            queqry.Append(" [Comm " + (ebooklive.ToString()) + "],");
 
 
-                        string eb = "Ebook Qc Checklist";
-                        queqry.Append(" [Org " + (eb.ToString()) + "],");
-                        queqry.Append(" [Rev " + (eb.ToString()) + "],");
-                        queqry.Append(" [P " + (eb.ToString()) + "],");
-                        queqry.Append(" [Act " + (eb.ToString()) + "],");
-                        queqry.Append(" [Comm " + (eb.ToString()) + "],");
-                    }
+                            string ebookqc = "E Book Qc";
+                            queqry.Append(" [Org " + (ebookqc.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ebookqc.ToString()) + "],");
+                            queqry.Append(" [P " + (ebookqc.ToString()) + "],");
+                            queqry.Append(" [Act " + (ebookqc.ToString()) + "],");
+                            queqry.Append(" [Comm " + (ebookqc.ToString()) + "],");
 
-                    else
-                    {
-                        // Items with no special mapping use their list text as the sheet's column
-                        // suffix verbatim. Renaming an item in the designer changes the queried
-                        // columns.
-                        queqry.Append(" [Org " + (itemChecked.ToString()) + "],");
-                        queqry.Append(" [Rev " + (itemChecked.ToString()) + "],");
-                        queqry.Append(" [P " + (itemChecked.ToString()) + "],");
-                        queqry.Append(" [Act " + (itemChecked.ToString()) + "],");
-                        queqry.Append(" [Comm " + (itemChecked.ToString()) + "],");
+
+                            string eb = "Ebook Qc Checklist";
+                            queqry.Append(" [Org " + (eb.ToString()) + "],");
+                            queqry.Append(" [Rev " + (eb.ToString()) + "],");
+                            queqry.Append(" [P " + (eb.ToString()) + "],");
+                            queqry.Append(" [Act " + (eb.ToString()) + "],");
+                            queqry.Append(" [Comm " + (eb.ToString()) + "],");
+                        }
+
+                        else
+                        {
+                            // Items with no special mapping use their list text as the sheet's column
+                            // suffix verbatim. Renaming an item in the designer changes the queried
+                            // columns.
+                            queqry.Append(" [Org " + (itemChecked.ToString()) + "],");
+                            queqry.Append(" [Rev " + (itemChecked.ToString()) + "],");
+                            queqry.Append(" [P " + (itemChecked.ToString()) + "],");
+                            queqry.Append(" [Act " + (itemChecked.ToString()) + "],");
+                            queqry.Append(" [Comm " + (itemChecked.ToString()) + "],");
+                        }
                     }
                 }
-            }
 
-            if (rbtnSSmy.Checked == true)
-            {
-                // Quotes are trimmed from the schema name and then re-added inside the brackets,
-                // so names with or without quotes end up in the same form. The "?" is the only
-                // parameter, and it is used only in this branch.
-                queqry.Append(" [CPO Name] FROM ['" + getExcelSheetName.Trim(new Char[] { '\'' }) + "'] WHERE [Cpo Name] = ? AND [Rest Status Code] <> 'SHIPPED' AND (YEAR([Org Author]) > '2016' OR YEAR([Rev Author]) > '2016' OR YEAR([P Author]) > '2016') ");
+                if (rbtnSSmy.Checked == true)
+                {
+                    // Quotes are trimmed from the schema name and then re-added inside the brackets,
+                    // so names with or without quotes end up in the same form. The "?" is the only
+                    // parameter, and it is used only in this branch.
+                    queqry.Append(" [CPO Name] FROM ['" + getExcelSheetName.Trim(new Char[] { '\'' }) + "'] WHERE [Cpo Name] = ? AND [Rest Status Code] <> 'SHIPPED' AND (YEAR([Org Author]) > '2016' OR YEAR([Rev Author]) > '2016' OR YEAR([P Author]) > '2016') ");
             
-            }
-            else if (rbtnSSmnl.Checked == true)
-            {
-                // This query is the same as the "all" query. The MNL/ILO narrowing happens after
-                // Fill, by the Location column.
-                queqry.Append(" [CPO Name] FROM ['" + getExcelSheetName.Trim(new Char[] { '\'' }) + "'] WHERE [Rest Status Code] <> 'SHIPPED' AND (YEAR([Org Author]) > '2016' OR YEAR([Rev Author]) > '2016' OR YEAR([P Author]) > '2016') ");
-            }
-
-            else if (rbtnSSilo.Checked == true)
-            {
-                queqry.Append(" [CPO Name] FROM ['" + getExcelSheetName.Trim(new Char[] { '\'' }) + "'] WHERE [Rest Status Code] <> 'SHIPPED' AND (YEAR([Org Author]) > '2016' OR YEAR([Rev Author]) > '2016' OR YEAR([P Author]) > '2016') ");
-            }
-            else if(rbtnSSall.Checked == true)
-            {
-                queqry.Append(" [CPO Name] FROM ['" + getExcelSheetName.Trim(new Char[] { '\'' }) + "'] WHERE [Rest Status Code] <> 'SHIPPED' AND (YEAR([Org Author]) > '2016' OR YEAR([Rev Author]) > '2016' OR YEAR([P Author]) > '2016') ");
-            }
-
-            OleDbDataAdapter adapter = new OleDbDataAdapter(queqry.ToString(), excelConnection);
-            if (rbtnSSmy.Checked == true)
-            {
-                // OLE DB binds "?" placeholders by position, not by name, so "@CpoName" is only a
-                // label. Another "?" placed earlier would take this value.
-                adapter.SelectCommand.Parameters.AddWithValue("@CpoName", formlogin.username.ToString());
-            }
-            adapter.Fill(dt);
-            // Location is added after Fill, so it is not in the query. Rows whose CPO Name matches
-            // no list keep DBNull. That reads as "" and survives both the MNL and ILO filters.
-            dt.Columns.Add("Location", typeof(string));
-
-            foreach (DataRow row in dt.Rows)
-            {
-                if (row["CPO Name"].ToString() == "Doe,Alex Sample" || row["CPO Name"].ToString() == "Roe,Jane" || row["CPO Name"].ToString() == "Poe,Mark Example" || row["CPO Name"].ToString() == "Lee,Sam Test")
+                }
+                else if (rbtnSSmnl.Checked == true)
                 {
-                    row["Location"] = "MNL";
+                    // This query is the same as the "all" query. The MNL/ILO narrowing happens after
+                    // Fill, by the Location column.
+                    queqry.Append(" [CPO Name] FROM ['" + getExcelSheetName.Trim(new Char[] { '\'' }) + "'] WHERE [Rest Status Code] <> 'SHIPPED' AND (YEAR([Org Author]) > '2016' OR YEAR([Rev Author]) > '2016' OR YEAR([P Author]) > '2016') ");
                 }
 
-                else if (row["CPO Name"].ToString() == "Fox,Kim Demo" || row["CPO Name"].ToString() == "Ray,Lou Placeholder" || row["CPO Name"].ToString() == "Kay,Max Fictional")
+                else if (rbtnSSilo.Checked == true)
                 {
-                    row["Location"] = "ILO";
+                    queqry.Append(" [CPO Name] FROM ['" + getExcelSheetName.Trim(new Char[] { '\'' }) + "'] WHERE [Rest Status Code] <> 'SHIPPED' AND (YEAR([Org Author]) > '2016' OR YEAR([Rev Author]) > '2016' OR YEAR([P Author]) > '2016') ");
                 }
-            }
+                else if(rbtnSSall.Checked == true)
+                {
+                    queqry.Append(" [CPO Name] FROM ['" + getExcelSheetName.Trim(new Char[] { '\'' }) + "'] WHERE [Rest Status Code] <> 'SHIPPED' AND (YEAR([Org Author]) > '2016' OR YEAR([Rev Author]) > '2016' OR YEAR([P Author]) > '2016') ");
+                }
 
-            if(rbtnSSmnl.Checked == true)
-            {
-                //Delete the things which are not MNL
+                OleDbDataAdapter adapter = new OleDbDataAdapter(queqry.ToString(), excelConnection);
+                if (rbtnSSmy.Checked == true)
+                {
+                    // OLE DB binds "?" placeholders by position, not by name, so "@CpoName" is only a
+                    // label. Another "?" placed earlier would take this value.
+                    adapter.SelectCommand.Parameters.AddWithValue("@CpoName", formlogin.username.ToString());
+                }
+                adapter.Fill(dt);
+                // Location is added after Fill, so it is not in the query. Rows whose CPO Name matches
+                // no list keep DBNull. That reads as "" and survives both the MNL and ILO filters.
+                dt.Columns.Add("Location", typeof(string));
+
                 foreach (DataRow row in dt.Rows)
                 {
-                    if (row["Location"].ToString() == "ILO")
+                    if (row["CPO Name"].ToString() == "Doe,Alex Sample" || row["CPO Name"].ToString() == "Roe,Jane" || row["CPO Name"].ToString() == "Poe,Mark Example" || row["CPO Name"].ToString() == "Lee,Sam Test")
                     {
-                        // Delete only marks the row, because Fill leaves rows Unchanged, and it
-                        // keeps the row in dt.Rows, so this foreach can continue. Removing rows
-                        // here would break the enumeration. The grid's default view hides deleted
-                        // rows.
-                        row.Delete();
+                        row["Location"] = "MNL";
+                    }
+
+                    else if (row["CPO Name"].ToString() == "Fox,Kim Demo" || row["CPO Name"].ToString() == "Ray,Lou Placeholder" || row["CPO Name"].ToString() == "Kay,Max Fictional")
+                    {
+                        row["Location"] = "ILO";
                     }
                 }
-            }
 
-            else if(rbtnSSilo.Checked == true)
-            {
-                foreach (DataRow row in dt.Rows)
+                if(rbtnSSmnl.Checked == true)
                 {
-                    if (row["Location"].ToString() == "MNL")
+                    //Delete the things which are not MNL
+                    foreach (DataRow row in dt.Rows)
                     {
-                        row.Delete();
+                        if (row["Location"].ToString() == "ILO")
+                        {
+                            // Delete only marks the row, because Fill leaves rows Unchanged, and it
+                            // keeps the row in dt.Rows, so this foreach can continue. Removing rows
+                            // here would break the enumeration. The grid's default view hides deleted
+                            // rows.
+                            row.Delete();
+                        }
                     }
                 }
-            }
 
-            // Binding happens after the Location filtering, so the grid shows only rows that are
-            // not deleted.
-            dgall.DataSource = dt;
-            excelConnection.Close();
+                else if(rbtnSSilo.Checked == true)
+                {
+                    foreach (DataRow row in dt.Rows)
+                    {
+                        if (row["Location"].ToString() == "MNL")
+                        {
+                            row.Delete();
+                        }
+                    }
+                }
+
+                // Binding happens after the Location filtering, so the grid shows only rows that are
+                // not deleted.
+                dgall.DataSource = dt;
+            }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            finally
+            {
+                excelConnection.Close();
+            }
             // Sorting is disabled on every generated column.
             foreach (DataGridViewColumn dc in dgall.Columns)
             {
@@ -365,8 +372,8 @@ namespace LN_Reporting_Tool
         }
         /// <summary>
         /// GetClipboardContent returns null when no cells are selected, as with an empty grid. In
-        /// that case the clipboard is left unchanged, and the later paste uses whatever it already
-        /// held. Passing true keeps the data on the clipboard after the application exits.
+        /// that case the clipboard is cleared, so the later paste takes nothing that it held before.
+        /// Passing true keeps the data on the clipboard after the application exits.
         /// </summary>
         public void copy_paste()
         {
@@ -376,6 +383,8 @@ namespace LN_Reporting_Tool
 
             if (dataObj != null)
                 Clipboard.SetDataObject(dataObj, true);
+            else
+                Clipboard.Clear();
            
         }
         private void btnclose_Click(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -112,6 +113,31 @@ public class FormReportTests
     }
 
     [Fact]
+    public void LoadDataShowsTheErrorOfAStageMissingFromTheSheet()
+    {
+        string workbook = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+        File.Copy(Workbook, workbook);
+        using (ZipArchive zip = ZipFile.Open(workbook, ZipArchiveMode.Update))
+        {
+            ZipArchiveEntry sheet = zip.GetEntry("xl/worksheets/sheet1.xml");
+            string xml;
+            using (StreamReader reader = new StreamReader(sheet.Open()))
+                xml = reader.ReadToEnd();
+            sheet.Delete();
+            using (StreamWriter writer = new StreamWriter(zip.CreateEntry("xl/worksheets/sheet1.xml").Open()))
+                writer.Write(xml.Replace("Org Ebook Qc Checklist", "Org Other"));
+        }
+        formreport form = Open("rbtnSSall", "eBook");
+        Find<TextBox>(form, "txtsource").Text = workbook;
+        string shown = null;
+        using (Answer(null, m => shown = m))
+            Find<Button>(form, "btnshow").PerformClick();
+        File.Delete(workbook);
+        Assert.Contains("Org Ebook Qc Checklist", shown);
+        form.Close();
+    }
+
+    [Fact]
     public void LoadDataWithoutCategoryAsksForOne()
     {
         formreport form = Open(null, "Author");
@@ -139,6 +165,20 @@ public class FormReportTests
         Assert.Equal(string.Join("\t", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)), lines[0]);
         Assert.Equal(grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("\t", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))),
             lines.Skip(1));
+        form.Close();
+    }
+
+    [Fact]
+    public void GenerateReportOfAnEmptyGridPastesNothingFromBefore()
+    {
+        formreport form = Open(null);
+        Clipboard.SetText("copied before");
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+        using (Answer(file, m => { }))
+            Find<Button>(form, "btnreport").PerformClick();
+        string saved = File.ReadAllText(file);
+        File.Delete(file);
+        Assert.DoesNotContain("copied before", saved);
         form.Close();
     }
 }
