@@ -30,7 +30,7 @@ namespace LN_Reporting_Tool
         }
         public void export_data()
         {
-            int sizeRequest = 2;
+            int pasteRow = 2;
 
             try
             {
@@ -48,7 +48,7 @@ namespace LN_Reporting_Tool
                     exSheet = exBook.Worksheets[1];
                     // Pasting starts at row 2 so that row 1 is free for the header texts written
                     // below.
-                    Microsoft.Office.Interop.Excel.Range r = exSheet.Cells[sizeRequest, 1];
+                    Microsoft.Office.Interop.Excel.Range r = exSheet.Cells[pasteRow, 1];
                     r.Select();
                     // The final true is NoHTMLFormatting, which pastes the cells without HTML
                     // formatting.
@@ -104,7 +104,7 @@ namespace LN_Reporting_Tool
                 dt.Columns.Clear();
             }
 
-            string disHeadr = "[Pub Pub Number], [Rel Release Number], [Poc Name], [Sec Name], [Pec Name], [Pic Name], ";
+            string fixedColumns = "[Pub Pub Number], [Rel Release Number], [Poc Name], [Sec Name], [Pec Name], [Pic Name], ";
 
 
             // HDR=YES makes the sheet's first row the column names that the bracketed names below
@@ -127,7 +127,7 @@ namespace LN_Reporting_Tool
                 // The select list is built as "<fixed columns>, <stage columns>, [CPO Name]". Every
                 // part before CPO Name must end with a comma, so the fixed header and each appended
                 // stage column keep their trailing comma.
-                queqry.Append("SELECT " + disHeadr.ToString() + " ");
+                queqry.Append("SELECT " + fixedColumns.ToString() + " ");
                 int j = 0, k;    
                 int chekitAll = checkedListBox1.Items.Count - 1;
                 int chekit = checkedListBox1.CheckedItems.Count;
@@ -192,37 +192,37 @@ namespace LN_Reporting_Tool
 
                         else if (itemChecked.ToString() == "Infobase QC")
                         {
-                            string ainfobaseqcheck = "Infobase Qc";
-                            queqry.Append(" [Org " + (ainfobaseqcheck.ToString()) + "],");
-                            queqry.Append(" [Rev " + (ainfobaseqcheck.ToString()) + "],");
-                            queqry.Append(" [P " + (ainfobaseqcheck.ToString()) + "],");
-                            queqry.Append(" [Act " + (ainfobaseqcheck.ToString()) + "],");
-                            queqry.Append(" [Comm " + (ainfobaseqcheck.ToString()) + "],");
+                            string infobaseqc = "Infobase Qc";
+                            queqry.Append(" [Org " + (infobaseqc.ToString()) + "],");
+                            queqry.Append(" [Rev " + (infobaseqc.ToString()) + "],");
+                            queqry.Append(" [P " + (infobaseqc.ToString()) + "],");
+                            queqry.Append(" [Act " + (infobaseqc.ToString()) + "],");
+                            queqry.Append(" [Comm " + (infobaseqc.ToString()) + "],");
 
-                            string ainfobaseqcheckchklist = "Infobase Qc Checklist";
-                            queqry.Append(" [Org " + (ainfobaseqcheckchklist.ToString()) + "],");
-                            queqry.Append(" [Rev " + (ainfobaseqcheckchklist.ToString()) + "],");
-                            queqry.Append(" [P " + (ainfobaseqcheckchklist.ToString()) + "],");
+                            string infobaseqcchklst = "Infobase Qc Checklist";
+                            queqry.Append(" [Org " + (infobaseqcchklst.ToString()) + "],");
+                            queqry.Append(" [Rev " + (infobaseqcchklst.ToString()) + "],");
+                            queqry.Append(" [P " + (infobaseqcchklst.ToString()) + "],");
                             // Only the Act column of this group carries the "2" suffix.
-                            queqry.Append(" [Act " + (ainfobaseqcheckchklist.ToString()) + "2],");
-                            queqry.Append(" [Comm " + (ainfobaseqcheckchklist.ToString()) + "],");
+                            queqry.Append(" [Act " + (infobaseqcchklst.ToString()) + "2],");
+                            queqry.Append(" [Comm " + (infobaseqcchklst.ToString()) + "],");
 
-                            string ainfobase4xgold = "Infobase 4xgold";
-                            queqry.Append(" [Org " + (ainfobase4xgold.ToString()) + "],");
-                            queqry.Append(" [Rev " + (ainfobase4xgold.ToString()) + "],");
-                            queqry.Append(" [P " + (ainfobase4xgold.ToString()) + "],");
-                            queqry.Append(" [Act " + (ainfobase4xgold.ToString()) + "],");
-                            queqry.Append(" [Comm " + (ainfobase4xgold.ToString()) + "],");
+                            string infobase4xgold = "Infobase 4xgold";
+                            queqry.Append(" [Org " + (infobase4xgold.ToString()) + "],");
+                            queqry.Append(" [Rev " + (infobase4xgold.ToString()) + "],");
+                            queqry.Append(" [P " + (infobase4xgold.ToString()) + "],");
+                            queqry.Append(" [Act " + (infobase4xgold.ToString()) + "],");
+                            queqry.Append(" [Comm " + (infobase4xgold.ToString()) + "],");
                         }
 
                         else if (itemChecked.ToString() == "eBook")
                         {
-                            string eecon = "E Book Conversion";
-                            queqry.Append(" [Org " + (eecon.ToString()) + "],");
-                            queqry.Append(" [Rev " + (eecon.ToString()) + "],");
-                            queqry.Append(" [P " + (eecon.ToString()) + "],");
-                            queqry.Append(" [Act " + (eecon.ToString()) + "],");
-                            queqry.Append(" [Comm " + (eecon.ToString()) + "],");
+                            string ebookconv = "E Book Conversion";
+                            queqry.Append(" [Org " + (ebookconv.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ebookconv.ToString()) + "],");
+                            queqry.Append(" [P " + (ebookconv.ToString()) + "],");
+                            queqry.Append(" [Act " + (ebookconv.ToString()) + "],");
+                            queqry.Append(" [Comm " + (ebookconv.ToString()) + "],");
 
 
                             string ebooklive = "E Book Live";
@@ -241,12 +241,12 @@ namespace LN_Reporting_Tool
                             queqry.Append(" [Comm " + (ebookqc.ToString()) + "],");
 
 
-                            string eb = "Ebook Qc Checklist";
-                            queqry.Append(" [Org " + (eb.ToString()) + "],");
-                            queqry.Append(" [Rev " + (eb.ToString()) + "],");
-                            queqry.Append(" [P " + (eb.ToString()) + "],");
-                            queqry.Append(" [Act " + (eb.ToString()) + "],");
-                            queqry.Append(" [Comm " + (eb.ToString()) + "],");
+                            string ebookchklst = "Ebook Qc Checklist";
+                            queqry.Append(" [Org " + (ebookchklst.ToString()) + "],");
+                            queqry.Append(" [Rev " + (ebookchklst.ToString()) + "],");
+                            queqry.Append(" [P " + (ebookchklst.ToString()) + "],");
+                            queqry.Append(" [Act " + (ebookchklst.ToString()) + "],");
+                            queqry.Append(" [Comm " + (ebookchklst.ToString()) + "],");
                         }
 
                         else
