@@ -15,7 +15,7 @@ namespace LN_Reporting_Tool
         /// Reads and writes the static FormHome.allreports, so every form that uses it sees the
         /// same value.
         /// </summary>
-        public string allre { get { return FormHome.allreports.ToString(); } set { FormHome.allreports = value; } }
+        public string allre { get { return FormHome.allreports; } set { FormHome.allreports = value; } }
 
         public formreport()
         {
@@ -36,7 +36,7 @@ namespace LN_Reporting_Tool
             {
                 Microsoft.Office.Interop.Excel._Application exApp = new Microsoft.Office.Interop.Excel.Application();
                 Microsoft.Office.Interop.Excel._Workbook exBook = exApp.Workbooks.Add();
-                Microsoft.Office.Interop.Excel._Worksheet exSheet = null; ;
+                Microsoft.Office.Interop.Excel._Worksheet exSheet = null;
                 exApp.Visible = false;
                 exSheet = exBook.Sheets["Sheet1"];
                 try
@@ -90,7 +90,7 @@ namespace LN_Reporting_Tool
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
         
@@ -116,8 +116,7 @@ namespace LN_Reporting_Tool
 
             try
             {
-                DataTable excelSheets = new DataTable();
-                excelSheets = excelConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+                DataTable excelSheets = excelConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
 
                 // Only the first table the provider reports is queried. A workbook with no sheets
                 // makes Rows[0] throw.
@@ -127,12 +126,7 @@ namespace LN_Reporting_Tool
                 // The select list is built as "<fixed columns>, <stage columns>, [CPO Name]". Every
                 // part before CPO Name must end with a comma, so the fixed header and each appended
                 // stage column keep their trailing comma.
-                queqry.Append("SELECT " + fixedColumns.ToString() + " ");
-                int j = 0, k;    
-                int chekitAll = checkedListBox1.Items.Count - 1;
-                int chekit = checkedListBox1.CheckedItems.Count;
-                j = chekitAll;
-                k = chekit;
+                queqry.Append("SELECT " + fixedColumns + " ");
                 foreach (Object itemChecked in checkedListBox1.Items)
                 {
                     // Only the "Checked" state counts. Indeterminate items are left out just like
@@ -292,7 +286,7 @@ namespace LN_Reporting_Tool
                 {
                     // OLE DB binds "?" placeholders by position, not by name, so "@CpoName" is only a
                     // label. Another "?" placed earlier would take this value.
-                    adapter.SelectCommand.Parameters.AddWithValue("@CpoName", formlogin.username.ToString());
+                    adapter.SelectCommand.Parameters.AddWithValue("@CpoName", formlogin.username);
                 }
                 adapter.Fill(dt);
                 // Location is added after Fill, so it is not in the query. Rows whose CPO Name matches
